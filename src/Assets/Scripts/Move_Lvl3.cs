@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+[System.Serializable]
+public class Move_Lvl3 : MonoBehaviour {
+
+	public virtual void OnMouseDown () {			
+		SceneManager.LoadScene("Lvl3");							
+	}
+}

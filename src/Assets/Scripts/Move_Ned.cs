@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+[System.Serializable]
+public class Move_Ned : MonoBehaviour {
+
+	public virtual void OnMouseDown () {
+		Move1D.Ned();						
+	}
+
+}

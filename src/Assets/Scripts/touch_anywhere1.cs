@@ -1,0 +1,23 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+[System.Serializable]
+public class Touch_anywhere1 : MonoBehaviour {
+
+	public int synligt;
+		
+	public virtual void OnGUI () {		
+		if (synligt == 1) {
+            GUILayout.Label("Loading.. demostudio.example");
+        }
+	}	
+
+    public virtual void Update ()
+	{								
+		if(Input.GetMouseButtonDown(0)){
+			SceneManager.LoadScene("Side2");
+			synligt = 1;
+            OnGUI();   
+		}		
+	}
+}
