@@ -48,8 +48,7 @@ public class ScriptTests {
 		PlayerLoop.Frame(wait: fireRate - 0.1f, on: button);
 		Assert.Equal("", Said());
 		PlayerLoop.Frame(wait: 0.1f, on: button);
-		var said = Said();
-		Assert.StartsWith("SceneManager.LoadScene " + scene + "\nGUILayout.Label Loading.. demostudio.example\n", said);
+		Assert.StartsWith("SceneManager.LoadScene " + scene + "\nGUILayout.Label Loading.. demostudio.example\n", Said());
 	}
 
 	[Theory]
