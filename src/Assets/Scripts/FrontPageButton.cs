@@ -21,7 +21,7 @@ public class FrontPageButton : MonoBehaviour {
 	}	
 
 	public virtual void OnMouseDown () {	
-		if (!(Time.time <= nextFire)) {
+		if (Time.time > nextFire) {
 			SceneManager.LoadScene("Test_forside");
 			synligt = 1;
             OnGUI();   

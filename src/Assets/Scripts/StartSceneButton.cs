@@ -21,7 +21,7 @@ public class StartSceneButton : MonoBehaviour {
 	}	
 
 	public virtual void OnMouseDown () {
-		if (!(Time.time <= nextFire)) {
+		if (Time.time > nextFire) {
 			SceneManager.LoadScene("Start");
 			synligt = 1;
             OnGUI();   

@@ -21,7 +21,7 @@ public class TestCube2Button : MonoBehaviour {
 	}	
 
 	public virtual void OnMouseDown () {	
-		if (!(Time.time <= nextFire)) {
+		if (Time.time > nextFire) {
 			SceneManager.LoadScene("Test_Cube2");
 			synligt = 1;
             OnGUI();   

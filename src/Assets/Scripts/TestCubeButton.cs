@@ -21,7 +21,7 @@ public class TestCubeButton : MonoBehaviour {
 	}	
 
 	public virtual void OnMouseDown () {	
-		if (!(Time.time <= nextFire)) {
+		if (Time.time > nextFire) {
 			SceneManager.LoadScene("Test_Cube");
 			synligt = 1;
             OnGUI();   

@@ -20,7 +20,7 @@ public class TestHouse1Button : MonoBehaviour {
 	}	
 
 	public virtual void OnMouseDown () {	
-		if (!(Time.time <= nextFire)) {
+		if (Time.time > nextFire) {
 			SceneManager.LoadScene("Test_House1");
 			synligt = 1;
             OnGUI();   

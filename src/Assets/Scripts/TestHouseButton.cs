@@ -21,7 +21,7 @@ public class TestHouseButton : MonoBehaviour {
 	}	
 
 	public virtual void OnMouseDown () {	
-		if (!(Time.time <= nextFire)) {
+		if (Time.time > nextFire) {
 			SceneManager.LoadScene("Test_House");
 			synligt = 1;
             OnGUI();   

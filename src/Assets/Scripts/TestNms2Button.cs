@@ -21,7 +21,7 @@ public class TestNms2Button : MonoBehaviour {
 	}	
 
 	public virtual void OnMouseDown () {
-		if (!(Time.time <= nextFire)) {
+		if (Time.time > nextFire) {
 			SceneManager.LoadScene("Test_NMS2"); 
 			synligt = 1;
             OnGUI();     

@@ -21,7 +21,7 @@ public class TestNmsButton : MonoBehaviour {
 	}	
 
 	public virtual void OnMouseDown () {	
-		if (!(Time.time <= nextFire)) {
+		if (Time.time > nextFire) {
 			SceneManager.LoadScene("Test_NMS");  
 			synligt = 1;
             OnGUI();   

@@ -21,7 +21,7 @@ public class TestStrawberrie3Button : MonoBehaviour {
 	}	
 
 	public virtual void OnMouseDown () {
-		if (!(Time.time <= nextFire)) {
+		if (Time.time > nextFire) {
 			SceneManager.LoadScene("Test_strawberrie3");
 			synligt = 1;
             OnGUI();    

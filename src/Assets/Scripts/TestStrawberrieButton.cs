@@ -21,7 +21,7 @@ public class TestStrawberrieButton : MonoBehaviour {
 	}	
 
 	public virtual void OnMouseDown () {	
-		if (!(Time.time <= nextFire)) {
+		if (Time.time > nextFire) {
 			SceneManager.LoadScene("Test_strawberrie");  
 			synligt = 1;
             OnGUI();   

@@ -15,7 +15,7 @@ public class Touch_anywhere_Escape : MonoBehaviour {
     public virtual void Update ()
 	{								
 		if(Input.GetMouseButtonDown(0)){
-			if (!(Time.time <= nextFire)) {
+			if (Time.time > nextFire) {
 				Application.Quit();
 		   		Debug.Break();																		     		
 			}		

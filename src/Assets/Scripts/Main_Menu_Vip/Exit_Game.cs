@@ -20,7 +20,7 @@ public class ExitButton : MonoBehaviour {
 	}	
 
 	public virtual void OnMouseDown () {
-		if (!(Time.time <= nextFire)) {
+		if (Time.time > nextFire) {
 			Application.Quit();
        		Debug.Break();
 		}		
